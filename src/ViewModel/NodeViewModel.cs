@@ -5,7 +5,6 @@ using GalaSoft.MvvmLight;
 using MelreFen.ClientService;
 using System.Threading;
 
-using MelreFen.Base;
 using MelreFen.Commands.Messaging;
 
 namespace MelreFen.ViewModel

@@ -2,7 +2,6 @@ using System.Windows;
 using System.Windows.Media;
 using GalaSoft.MvvmLight;
 
-using MelreFen.Base;
 using MelreFen.Model;
 
 namespace MelreFen.ViewModel

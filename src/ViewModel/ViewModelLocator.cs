@@ -3,7 +3,7 @@ namespace MelreFen.ViewModel {
     using Commands.Messaging;
     using Enums;
     using GalaSoft.MvvmLight;
-    using Microsoft.Practices.Unity;
+    using global::Microsoft.Practices.Unity;
     using Windows;
     using Pages;
     using UserControls;

@@ -11,14 +11,13 @@ using MelreFen.Utils;
 using MelreFen.Commands;
 using RestSharp;
 using MelreFen.ViewModel;
-using MelreFen.Users;
 using MelreFen.Commands.Networking;
 using MelreFen.View.UserControls;
 using WinInterop = System.Windows.Interop;
 
 namespace MelreFen.View.Pages
 {
-    public partial class Connect : Page
+    public partial class Connect : System.Windows.Controls.Page
     {
         public Connect() {
             InitializeComponent();

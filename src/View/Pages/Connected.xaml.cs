@@ -9,12 +9,11 @@ using MelreFen.Commands;
 using MelreFen.Commands.Networking.IPUtils;
 using MelreFen.Enums;
 using MelreFen.Utils;
-using MelreFen.Users;
 using RestSharp;
 
 namespace MelreFen.View.Pages
 {
-    public partial class Connected : Page
+    public partial class Connected : System.Windows.Controls.Page
     {
 
         #region Construction

@@ -18,7 +18,6 @@ namespace MelreFen.View.Pages
 	using MelreFen.ViewModel.Pages;
     using MelreFen.Commands;
     using MelreFen.Utils;
-    using MelreFen.Localization.Resources;
 
     using GalaSoft.MvvmLight.Messaging;
 

@@ -9,7 +9,6 @@ using MelreFen.View.Pages;
 using MelreFen.Utils;
 using MelreFen.ViewModel;
 using System.Windows.Interop;
-using MelreFen.Users;
 
 namespace MelreFen.View.Windows
 {

@@ -11,7 +11,6 @@ using MelreFen.Enums;
 using MelreFen.Commands;
 using MelreFen.Properties;
 using MelreFen.Commands.Messaging;
-using MelreFen.Base;
 
 
 namespace MelreFen.ViewModel.Pages

@@ -14,7 +14,7 @@ using System;
 using System.Collections.Generic;
 using System.Net;
 using System.Threading;
-using RestSharp.Contrib;
+using RestSharp.Extensions.MonoHttp;
 using MelreFen.Commands.Messaging;
 using MelreFen.Enums;
 using MelreFen.Model;
