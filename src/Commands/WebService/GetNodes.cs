@@ -3,6 +3,7 @@ using MelreFen.Enums;
 using MelreFen.Commands.Messaging;
 using System;
 using MelreFen.Commands.Networking;
+using IPUtils = MelreFen.Commands.Networking.IPUtils;
 using System.Net.NetworkInformation;
 using System.Collections.ObjectModel;
 using System.Threading;

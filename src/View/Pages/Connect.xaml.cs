@@ -4,7 +4,7 @@ using System.Windows;
 using System.Threading;
 using System.Windows.Input;
 using MelreFen.Commands.Messaging;
-using MelreFen.Commands.Networking.IPUtils;
+using IPGeolocation = MelreFen.Commands.Networking.IPUtils.IPGeolocation;
 using MelreFen.Enums;
 using GalaSoft.MvvmLight.Messaging;
 using MelreFen.Utils;

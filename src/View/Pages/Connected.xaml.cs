@@ -6,7 +6,7 @@ using System.Threading;
 using MelreFen.ViewModel;
 using MelreFen.Commands.Messaging;
 using MelreFen.Commands;
-using MelreFen.Commands.Networking.IPUtils;
+using IPGeolocation = MelreFen.Commands.Networking.IPUtils.IPGeolocation;
 using MelreFen.Enums;
 using MelreFen.Utils;
 using RestSharp;

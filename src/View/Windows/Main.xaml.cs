@@ -30,6 +30,10 @@ namespace MelreFen.View.Windows
                 Messenger.Default.Register<Uri>(this, Command.NavigationRequest, uri => {
                     _mainFrame.NavigationService.Navigate(uri);
                 });
+                ViewModelLocator.Global.ep.Close += (_, _) => Commands.ExitApplication.CleanupSync(null);
+                ViewModelLocator.Global.ep.ExitApplication += (_, _) => Commands.ExitApplication.CleanupSync(null);
+                ViewModelLocator.Global.ep.Minimize += (_, _) => WindowState = WindowState.Minimized;
+                ViewModelLocator.Global.ep.Disconnect += (_, _) => new ViewModelLocator().Connected.DisconnectExecuted();
                 
             }
             catch (Exception ex) { Logger.Log(ex, Severity.Error); throw; }

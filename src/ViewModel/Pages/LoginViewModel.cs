@@ -172,6 +172,7 @@ namespace MelreFen.ViewModel.Pages
                 else
                 {
                     Commands.Messaging.Logger.Log(Resources.Login_success,Severity.Info);
+                    StartApplication.LoadUserData();
                     Messenger.Default.Send<PageAndMsg>(new PageAndMsg(Page.connect, "", null), Command.SwitchPage); 
                 }
 
@@ -251,6 +252,7 @@ namespace MelreFen.ViewModel.Pages
                 {
 
                     Commands.Messaging.Logger.Log(Resources.anonymous_login_success,Severity.Info);
+                    StartApplication.LoadUserData();
                     Messenger.Default.Send<PageAndMsg>(new PageAndMsg(Page.connect, "", null), Command.SwitchPage); 
                 }
 

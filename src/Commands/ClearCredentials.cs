@@ -1,0 +1,28 @@
+/*
+ * Forgets the user's tokens (and, when asked, the user name) in memory and in the local store.
+ */
+using System;
+using MelreFen.Commands.Messaging;
+using MelreFen.Commands.OpenVpn;
+using MelreFen.Enums;
+using MelreFen.ViewModel;
+
+namespace MelreFen.Commands
+{
+    public static class ClearCredentials
+    {
+        public static void ExecuteSync(bool clearUsername)
+        {
+            try
+            {
+                var a = ViewModelLocator.Global.account;
+                a.webserviceToken = "";
+                a.radiusToken = "";
+                a.password = "";
+                if (clearUsername) a.username = "";
+                Credentials.Clear(clearUsername);
+            }
+            catch (Exception e) { Logger.Log(e, Severity.Error); }
+        }
+    }
+}
