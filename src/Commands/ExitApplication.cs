@@ -1,13 +1,12 @@
 /*
- * Ends the program once: disconnects the tunnel, removes the tray icon, writes the log queue and
- * shuts the application down (when it is not already shutting down).
+ * Ends the program once: disconnects the tunnel, writes the log queue and shuts the application
+ * down (when it is not already shutting down); the Exit event's Global.Cleanup removes the tray icon.
  */
 using System;
 using System.Threading;
 using System.Windows;
 using MelreFen.Commands.Messaging;
 using MelreFen.Enums;
-using MelreFen.ViewModel;
 
 namespace MelreFen.Commands
 {
@@ -22,8 +21,6 @@ namespace MelreFen.Commands
             {
                 Logger.LogInfo();
                 OpenVpn.Disconnect.ExecuteSync(true);
-                var tbi = ViewModelLocator.Global.tbi;
-                if (tbi != null) tbi.Dispatcher.Invoke(new Action(tbi.Dispose));
                 var app = Application.Current;
                 // From the Exit event the dispatcher is closing and drops this; otherwise it ends the program.
                 if (app != null) app.Dispatcher.BeginInvoke(new Action(() => app.Shutdown()));
