@@ -25,6 +25,7 @@ namespace MelreFen.Commands
             {
                 Logger.Log("Current Version: " + ViewModelLocator.Global.currentVersion, Severity.Info);
                 CultureManagement.UpdateCurrentToGlobal();
+                ViewModelLocator.Global.appVersionInfo = new AppVersionInfo();
                 if (!GetActiveAppVersionInfo.ExecuteSync())
                 {
                     Logger.Log("Unable to GetActiveAppVersionInfo", Severity.Warning);

@@ -1,5 +1,6 @@
 /*
- * Forgets the user's tokens (and, when asked, the user name) in memory and in the local store.
+ * Forgets the user's tokens (and, when asked, the user name) in memory and in the local store,
+ * and clears the login page's password field.
  */
 using System;
 using MelreFen.Commands.Messaging;
@@ -21,6 +22,7 @@ namespace MelreFen.Commands
                 a.password = "";
                 if (clearUsername) a.username = "";
                 Credentials.Clear(clearUsername);
+                ViewModelLocator.Global.ep.FireEvent(Command.ClearLoginPasswordField);
             }
             catch (Exception e) { Logger.Log(e, Severity.Error); }
         }

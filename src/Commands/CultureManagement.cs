@@ -23,6 +23,7 @@ namespace MelreFen.Commands
                 {
                     try { g.ci = string.IsNullOrEmpty(g.selectedLanguage) ? CultureInfo.CurrentUICulture : new CultureInfo(g.selectedLanguage.Replace('_', '-')); }
                     catch (CultureNotFoundException) { g.ci = CultureInfo.CurrentUICulture; }
+                    if (string.IsNullOrEmpty(g.selectedLanguage)) g.selectedLanguage = GetLanguageCode(false);
                 }
                 CultureInfo.DefaultThreadCurrentCulture = g.ci;
                 CultureInfo.DefaultThreadCurrentUICulture = g.ci;

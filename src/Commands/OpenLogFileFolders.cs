@@ -16,9 +16,8 @@ namespace MelreFen.Commands
             try
             {
                 Logger.LogQueueToFile(null, null);
-                string logs = Path.GetDirectoryName(Logger.GetLogFilePath());
-                Directory.CreateDirectory(logs);
-                Process.Start(new ProcessStartInfo(logs) { UseShellExecute = true });
+                Directory.CreateDirectory(Logger.DataFolder);
+                Process.Start(new ProcessStartInfo(Logger.DataFolder) { UseShellExecute = true });
             }
             catch (Exception e) { Logger.Log(e, Severity.Error); }
         }

@@ -227,7 +227,7 @@ def op_GetTokens(s, q, ip):
 
 
 def op_AnonymousLogin(s, q, ip):
-    hid = (q.get("u") or "").strip()  # the hardware id, which becomes the anonymous account's username
+    hid = (q.get("u") or "").strip()  # "anonymous_" and the hardware id: the anonymous account's username
     a = s.accounts.get(hid.lower())
     if not hid or (a is not None and not a.get("anonymous")):
         return result("AnonymousLoginResult", "Tokens", {"ws": "", "r": ""}, "Failure_InvalidIdentity")

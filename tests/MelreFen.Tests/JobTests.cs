@@ -42,7 +42,7 @@ namespace MelreFen.Tests
         {
             string err;
             Assert.True(AnonymousLogin.ExecuteSync(out err), err);
-            Assert.Equal(HardwareIdentifier.GenerateId(), Account.username);
+            Assert.Equal("anonymous_" + HardwareIdentifier.GenerateId(), Account.username);
             WebServiceResult wsr;
             Account a = f.Client.GetSubscriberUsage(Account.username, Account.webserviceToken, out wsr);
             Assert.Equal(WebServiceResultReturnCode.Success, wsr.wsrc);

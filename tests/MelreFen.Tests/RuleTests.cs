@@ -1,5 +1,5 @@
 // The rules and error paths the jobs rest on: token refusal, duplicate e-mail, den choice and fallback,
-// connection statistics, coordinate text and language codes.
+// connection statistics, coordinate text and language codes (first set-up included).
 using System;
 using System.Globalization;
 using System.Linq;
@@ -169,6 +169,25 @@ namespace MelreFen.Tests
                 g.ci = new CultureInfo(culture);
                 Assert.Equal(nodeSuffix, CultureManagement.GetLanguageCode(false));
                 Assert.Equal(service, CultureManagement.GetLanguageCode(true));
+            }
+            finally
+            {
+                g.ci = before;
+            }
+        }
+
+        [Fact]
+        public void Culture_FirstSetUpSelectsTheCurrentLanguage()
+        {
+            var g = ViewModelLocator.Global;
+            CultureInfo before = g.ci;
+            try
+            {
+                g.ci = null;
+                g.selectedLanguage = null;
+                CultureManagement.InitCultureSettings();
+                Assert.Contains(g.selectedLanguage, g.listOfLanguages);
+                Assert.Equal(CultureManagement.GetLanguageCode(false), g.selectedLanguage);
             }
             finally
             {

@@ -12,8 +12,8 @@ namespace MelreFen.Commands.WebService
     using MelreFen.ViewModel;
 
     /// <summary>
-    /// Signs in without an account: the service issues tokens for this machine's hardware id, which
-    /// becomes the username. Falls back to the den route when the direct one is unreachable.
+    /// Signs in without an account: the service issues tokens for "anonymous_" and this machine's
+    /// hardware id, which becomes the username. Falls back to the den route when the direct one is unreachable.
     /// </summary>
     public class AnonymousLogin
     {
@@ -31,7 +31,7 @@ namespace MelreFen.Commands.WebService
             try
             {
                 CultureManagement.UpdateCurrentToGlobal();
-                string u = HardwareIdentifier.GenerateId();
+                string u = "anonymous_" + HardwareIdentifier.GenerateId();
                 WebServiceResult wsr;
                 Tokens t;
                 var sc = ViewModelLocator.Global.webService.GetClientServiceSoapClient();

@@ -38,7 +38,7 @@ namespace MelreFen.ViewModel.Pages {
             Logger.Log("", Severity.Info);
             try {
                 ViewModelLocator.Global.node.ResetConnectOptions();
-                ConnectCommand = new RelayCommand(() => ExecuteConnect(!denMgr.SessionDisconnected, true));
+                ConnectCommand = new RelayCommand(() => ExecuteConnect(!denMgr.SessionDisconnected, true), keepTargetAlive: true);
                 UpdateAppVersionInUse.ExecuteAsync();
             } catch (System.Exception ex) {
                 Logger.Log(ex, Severity.Error);

@@ -36,7 +36,7 @@ namespace MelreFen.ViewModel.Pages
                 ViewModelLocator.Global.account.showPersistentBanner = showBannerOld;
                 ViewModelLocator.Global.selectedLanguage = languageOld;
                 Messenger.Default.Send<PageAndMsg>(new PageAndMsg(Page.previous, "", null), Command.SwitchPage); 
-            });
+            }, keepTargetAlive: true);
         }
 
         public string userMsg
