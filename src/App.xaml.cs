@@ -130,7 +130,7 @@ namespace MelreFen
                                     ca.fromip = myip;
                                     ca.co = cc;
                                     // Its time is seconds since the Unix epoch, taken from the
-                                    // local clock: ticks are 100 ns, so dividing by 10,000,000
+                                    // UTC clock: ticks are 100 ns, so dividing by 10,000,000
                                     // turns, say, 25,000,000 ticks into 2 seconds.
                                     dm.Diagnostics.connectionAttempts.Add(
                                         new ConnectionAttempt()
@@ -140,7 +140,7 @@ namespace MelreFen
                                             denip = dm.DenIP.Trim(),
                                             fromip = myip,
                                             host = "rest",
-                                            time = (long)(DateTime.Now.Ticks - (new DateTime(1970, 1, 1)).Ticks) / (long)10000000
+                                            time = (long)(DateTime.UtcNow.Ticks - (new DateTime(1970, 1, 1)).Ticks) / (long)10000000
                                         });
                                     ThreadStart statsThreadStart = delegate()
                                     {
@@ -240,6 +240,7 @@ namespace MelreFen
             {
                 MessageBox.Show(MelreFen.Properties.Resources.Egads_an_error_Please_email_such_to_us_so_we_can_help + " " + Config.support_nic + Config.email_suffix + ":\nUnable to connect");
                 this.Shutdown();
+                return;
             }
 
             // This guard makes the icon update, the startup work and the DispatcherHelper setup

@@ -136,7 +136,7 @@ namespace MelreFen.ViewModel {
             Container.Resolve<ServicingViewModel>().Cleanup();
             Container.Resolve<LoginViewModel>().Cleanup();			
             Container.Resolve<ConnectViewModel>().Cleanup();
-            Container.Resolve<ConnectedViewModel>().Cleanup();
+            Container.Resolve<ConnectingViewModel>().Cleanup();
             Container.Resolve<ConnectedViewModel>().Cleanup();
             Container.Resolve<SettingsViewModel>().Cleanup();
 			Container.Resolve<UpdateViewModel>().Cleanup();

@@ -111,6 +111,8 @@ namespace MelreFen.Commands.WebService
             catch (Exception e)
             {
                 Logger.Log(e, Severity.Error);
+                (new ViewModelLocator()).CreateAccount.userMsgForeground = Brushes.Red;
+                (new ViewModelLocator()).CreateAccount.userMsg = e.Message;
             }
 
             (new ViewModelLocator()).CreateAccount.accountSubmittedForCreation = false;

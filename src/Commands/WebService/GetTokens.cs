@@ -56,11 +56,18 @@ namespace MelreFen.Commands.WebService
                         var resp = rc.Execute(restRequest);
                         if (resp.ResponseStatus == ResponseStatus.Completed)
                         {
-                            t = sc.GetTokens(
-                                ViewModelLocator.Global.account.username, 
-                                ViewModelLocator.Global.account.password, 
-                                out wsr);
-                            if (t.r.Length > 0)
+                            try
+                            {
+                                t = sc.GetTokens(
+                                    ViewModelLocator.Global.account.username, 
+                                    ViewModelLocator.Global.account.password, 
+                                    out wsr);
+                            }
+                            catch (Exception retryX)
+                            {
+                                Logger.Log(retryX, Severity.Error);
+                            }
+                            if (t != null && !string.IsNullOrEmpty(t.r))
                             {
                                 den.AddStat(
                                     t != null, 
@@ -87,6 +94,10 @@ namespace MelreFen.Commands.WebService
                             Logger.Log("Unable to connect", Severity.Error);
                             ViewModelLocator.Global.CancelStartup = true;
                         }
+                    }
+                    else
+                    {
+                        Logger.Log("Unable to connect", Severity.Error);
                     }
                 }
                 catch (Exception e)

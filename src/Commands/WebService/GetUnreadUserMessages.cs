@@ -51,7 +51,8 @@ namespace MelreFen.Commands.WebService
                 lock (mGetUnreadUserMessages)
                 {
                     WebServiceResult wsr;
-                    ObservableCollection<UserMessage> loum = new ObservableCollection<UserMessage>(sc.GetUserMessages(ViewModel.ViewModelLocator.Global.account.username, ViewModel.ViewModelLocator.Global.account.webserviceToken, out wsr));
+                    UserMessage[] messages = sc.GetUserMessages(ViewModel.ViewModelLocator.Global.account.username, ViewModel.ViewModelLocator.Global.account.webserviceToken, out wsr);
+                    ObservableCollection<UserMessage> loum = messages == null ? null : new ObservableCollection<UserMessage>(messages);
 
 
                     Logger.Log(wsr.wsrc.ToString() + "|" + wsr.debugStatusMessage, Severity.Info);

@@ -87,14 +87,18 @@ namespace MelreFen.ViewModel.Pages {
                 Logger.Log(ex, Severity.Error);
             }
 
-            //change OpenVPN Client UDP Port Number with "Den Port"
-            var val = selectedNode.client_config_param; //get the space delimited OpenVPN client params string
-            ViewModelLocator.Global.node.selectedNode.client_config_param = val.Substring(0, val.LastIndexOf(":") + 1) + LocalIP; //set client params string to be the ip address of the den the connection is using
-            // we can do this now because we already have the node that was selected when we got the "den_port" from the call to the web service for the "selected node name"
+            // Without a node or its den entry there is nothing to connect to: the attempt fails below.
+            if (selectedNode != null && ackAllDens != null && ackAllDens.Any(o => o.node == selectedNode.node))
+            {
+                //change OpenVPN Client UDP Port Number with "Den Port"
+                var val = selectedNode.client_config_param; //get the space delimited OpenVPN client params string
+                ViewModelLocator.Global.node.selectedNode.client_config_param = val.Substring(0, val.LastIndexOf(":") + 1) + LocalIP; //set client params string to be the ip address of the den the connection is using
+                // we can do this now because we already have the node that was selected when we got the "den_port" from the call to the web service for the "selected node name"
 
-            ViewModelLocator.Global.node.selectedNode.port = ackAllDens.Where(o => o.node == selectedNode.node).FirstOrDefault().den_port; //Set our port here now that config.ovpn is loaded.
-            ViewModelLocator.Global.SupressUIChange = false;
-            isConnected = Connect.ExecuteSync(DenManager.Instance.InDenMode, ViewModelLocator.Global.account.cacheUserCredentials ? null : ViewModelLocator.Global.account.username, ViewModelLocator.Global.account.cacheUserCredentials ? null : ViewModelLocator.Global.account.radiusToken); //ignoring lastConnectOptionSelectedRetrievalFailed
+                ViewModelLocator.Global.node.selectedNode.port = ackAllDens.Where(o => o.node == selectedNode.node).FirstOrDefault().den_port; //Set our port here now that config.ovpn is loaded.
+                ViewModelLocator.Global.SupressUIChange = false;
+                isConnected = Connect.ExecuteSync(DenManager.Instance.InDenMode, ViewModelLocator.Global.account.cacheUserCredentials ? null : ViewModelLocator.Global.account.username, ViewModelLocator.Global.account.cacheUserCredentials ? null : ViewModelLocator.Global.account.radiusToken); //ignoring lastConnectOptionSelectedRetrievalFailed
+            }
 
             if (!isConnected)
             {
@@ -127,6 +131,7 @@ namespace MelreFen.ViewModel.Pages {
                 DenTimer.Enabled = true;
                 if (attachEventHandler)
                 {
+                    DenTimer.Elapsed -= new ElapsedEventHandler(ExecuteConnectTimerExpired);
                     DenTimer.Elapsed += new ElapsedEventHandler(ExecuteConnectTimerExpired);
                 }
                 DenTimer.Start();
@@ -182,7 +187,7 @@ namespace MelreFen.ViewModel.Pages {
                             // US.
                             Node node2 = null;
                             foreach (Node tempNode in ViewModelLocator.Global.node.listOfNode) {
-                                if (tempNode.active && tempNode.countryCode.ToLower() == "us") {
+                                if (tempNode.active && tempNode.countryCode != null && tempNode.countryCode.ToLower() == "us") {
                                     node2 = tempNode;
                                     Logger.Log("US Node: " + (node2 == null ? "null" : node2.node), Severity.Info);
                                     break;

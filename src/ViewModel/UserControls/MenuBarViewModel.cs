@@ -24,8 +24,8 @@ namespace MelreFen.ViewModel.UserControls {
             UpgradeCommand = new RelayCommand (()=>
             {
                 ViewModelLocator.Global.isBusy = true;
-                OpenWebSite.ExecuteAsync(Config.up_url + "plans.aspx");
-                ViewModelLocator.Global.isBusy = false;
+                OpenWebSite.ExecuteAsync(Config.up_url + "plans.aspx").ContinueWith(t =>
+                    ViewModelLocator.Global.isBusy = false);
             });
         }
         #endregion

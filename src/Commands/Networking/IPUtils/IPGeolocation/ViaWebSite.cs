@@ -211,11 +211,13 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
                 complete = !ViewModelLocator.Global.ipInfo.ipGeoLocation.IsZero();
             } catch (Exception ex) {
                 Logger.Log(ex, Severity.Error);
-                Logger.Log(ex.Message + "|" + (lowbits == null ? "null" : lowbits.ToString()), Severity.Error);
+                Logger.Log(ex.Message + "|" + (lowbits == null ? "null" : String.Join("|", lowbits)), Severity.Error);
             }
         }
 
         public void DownloadStringCompleted(Object o, DownloadStringCompletedEventArgs e) {
+            // Each client serves one download, so it is released once that download ends.
+            ((WebClient)o).Dispose();
             // The culture is brought in line first, as at the start of the other pool-thread entry
             // points, since this callback does not run on the thread that started the download.
             CultureManagement.UpdateCurrentToGlobal();
@@ -234,15 +236,17 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
             }
 
             // Several requests can be outstanding at once, so once one has produced a coordinate
-            // the rest are discarded.
-            if (complete) {
-                Logger.Log("already complete", Severity.Info);
-                return;
+            // the rest are discarded; the lock lets only one response be checked and parsed at a time.
+            lock (m) {
+                if (complete) {
+                    Logger.Log("already complete", Severity.Info);
+                    return;
+                }
+
+                Logger.Log(e.Result, Severity.Info);
+
+                ParseResult(e.Result);
             }
-
-            Logger.Log(e.Result, Severity.Info);
-
-            ParseResult(e.Result);
         }
     }
 }
