@@ -140,7 +140,7 @@ namespace MelreFen
                                             denip = dm.DenIP.Trim(),
                                             fromip = myip,
                                             host = "rest",
-                                            time = (long)(DateTime.UtcNow.Ticks - (new DateTime(1970, 1, 1)).Ticks) / (long)10000000
+                                            time = (DateTime.UtcNow.Ticks - new DateTime(1970, 1, 1).Ticks) / TimeSpan.TicksPerSecond
                                         });
                                     ThreadStart statsThreadStart = delegate()
                                     {

@@ -108,7 +108,7 @@ namespace MelreFen.Commands
                         denip = DenIP,
                         fromip = fromip,
                         host = host,
-                        time = (long)(DateTime.UtcNow.Ticks - (new DateTime(1970, 1, 1)).Ticks) / (long)10000000
+                        time = (DateTime.UtcNow.Ticks - new DateTime(1970, 1, 1).Ticks) / TimeSpan.TicksPerSecond
                     });
                     Save(d);
                 }

@@ -68,13 +68,13 @@ namespace MelreFen.ViewModel
             }
         }
 
-        private string _localIps2 = String.Empty;
-        public string localIps2
+        private string _interfaceStatuses = String.Empty;
+        public string interfaceStatuses
         {
-            get { return _localIps2; }
+            get { return _interfaceStatuses; }
             set
             {
-                _localIps2 = value; RaisePropertyChanged("localIps2");
+                _interfaceStatuses = value; RaisePropertyChanged("interfaceStatuses");
             }
         }
 

@@ -29,9 +29,9 @@ namespace MelreFen.Commands.Networking {
             System.Net.NetworkInformation.NetworkInterface[] cs = System.Net.NetworkInformation.NetworkInterface.GetAllNetworkInterfaces();
             // Built as "|name:status" per interface, for example "|eth0:Up|wlan0:Down"; it is
             // cleared first so each event replaces the old list instead of appending to it.
-            ViewModelLocator.Global.ipInfo.localIps2 = "";
+            ViewModelLocator.Global.ipInfo.interfaceStatuses = "";
             foreach (System.Net.NetworkInformation.NetworkInterface c in cs) {
-                ViewModelLocator.Global.ipInfo.localIps2 += 
+                ViewModelLocator.Global.ipInfo.interfaceStatuses += 
                     "|" + c.Name + ":" + c.OperationalStatus;
             }
 

@@ -15,7 +15,7 @@ namespace MelreFen.Commands.WebService
 {
     public class CreateAccount
     {
-        private static Mutex mCreteAccount = new Mutex();
+        private static Mutex mCreateAccount = new Mutex();
 
         public static void ExecuteAsync(NewAccount na)
         {
@@ -58,7 +58,7 @@ namespace MelreFen.Commands.WebService
                         }
                     }
 
-                    lock (mCreteAccount)
+                    lock (mCreateAccount)
                     {
                         int _userCreationStatus = client.TFB2(
                             na.desiredUsername, 

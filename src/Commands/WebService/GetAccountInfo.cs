@@ -12,7 +12,7 @@ namespace MelreFen.Commands.WebService
 
     public class GetAccountInfo
     {
-        private static Mutex mtemp = new Mutex();
+        private static Mutex mGetAccountInfo = new Mutex();
 
         public static void ExecuteAsync()
         {
@@ -62,7 +62,7 @@ namespace MelreFen.Commands.WebService
                         }
                         else
                         {
-                            lock (mtemp)
+                            lock (mGetAccountInfo)
                             {
                                 var sc = ViewModelLocator.Global.webService.GetClientServiceSoapClient();
                                 WebServiceResult wsr;

@@ -185,21 +185,21 @@ namespace MelreFen.ViewModel.Pages {
                             break;
                         case 1:
                             // US.
-                            Node node2 = null;
+                            Node usNode = null;
                             foreach (Node tempNode in ViewModelLocator.Global.node.listOfNode) {
                                 if (tempNode.active && tempNode.countryCode != null && tempNode.countryCode.ToLower() == "us") {
-                                    node2 = tempNode;
-                                    Logger.Log("US Node: " + (node2 == null ? "null" : node2.node), Severity.Info);
+                                    usNode = tempNode;
+                                    Logger.Log("US Node: " + (usNode == null ? "null" : usNode.node), Severity.Info);
                                     break;
                                 }
                             }
-                            if (node2 == null)
+                            if (usNode == null)
                             {
                                 userMsg = Resources.issue_with_us_option;
                             }
                             else
                             {
-                                ViewModelLocator.Global.node.selectedNode = node2;
+                                ViewModelLocator.Global.node.selectedNode = usNode;
                                 isConnected = Connect.ExecuteSync(DenManager.Instance.InDenMode, ViewModelLocator.Global.account.cacheUserCredentials ? null : ViewModelLocator.Global.account.username, ViewModelLocator.Global.account.cacheUserCredentials ? null : ViewModelLocator.Global.account.radiusToken); //ignoring lastConnectOptionSelectedRetrievalFailed
                             }
                             break;

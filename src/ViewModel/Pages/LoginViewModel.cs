@@ -115,8 +115,7 @@ namespace MelreFen.ViewModel.Pages
         public bool LoginCanExecute()
         {
             // Check if this command can execute
-            bool LoginCanExecute1 = !string.IsNullOrEmpty(ViewModelLocator.Global.account.username) && !String.IsNullOrEmpty(this.password);
-            return LoginCanExecute1;
+            return !string.IsNullOrEmpty(ViewModelLocator.Global.account.username) && !String.IsNullOrEmpty(this.password);
         }
 
         public void LoginExecuted()

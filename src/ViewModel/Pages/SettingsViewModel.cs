@@ -77,8 +77,7 @@ namespace MelreFen.ViewModel.Pages
         public bool SaveCanExecute()
         {
             // Check if this command can execute
-            bool SaveCanExecute1 = true;
-            return SaveCanExecute1;
+            return true;
         }
 
         public void SaveExecuted()

@@ -35,7 +35,7 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
         /// Every WebClient the loop has started, kept so the pending ones can be cancelled when the
         /// loop stops.
         /// </summary>
-        private readonly List<WebClient> lowc;
+        private readonly List<WebClient> webClients;
         private readonly Mutex m;
 
         /// <summary>
@@ -62,7 +62,7 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
 
         public ViaWebSite() {
             startValue = ViewModelLocator.Global.ipInfo.geoLocationInfoSnippet;
-            lowc = new List<WebClient>();
+            webClients = new List<WebClient>();
             m = new Mutex();
             complete = false;
         }
@@ -80,7 +80,7 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
                 // loop on the next pass.
                 if (startValue != ViewModelLocator.Global.ipInfo.geoLocationInfoSnippet ||
                     complete) {
-                    foreach (WebClient webClient in lowc) {
+                    foreach (WebClient webClient in webClients) {
                         webClient.CancelAsync();
                     }
                     break;
@@ -103,11 +103,11 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
                     // response instead of a cached one.
                     string url = String.Format(DenManager.Instance.InDenMode ? Config.den_rest_url : Config.rest_url, ViewModelLocator.Global.webService.webServiceBaseAddress) +
                                  "info/ipgeo/?d=p&nocache=" + DateTime.Now.Ticks;
-                    // Each attempt gets its own client, added to lowc before it starts so a later
+                    // Each attempt gets its own client, added to webClients before it starts so a later
                     // stop can cancel it.
-                    lowc.Add(new WebClient());
-                    lowc[lowc.Count - 1].DownloadStringCompleted += DownloadStringCompleted;
-                    lowc[lowc.Count - 1].DownloadStringAsync(new Uri(url));
+                    webClients.Add(new WebClient());
+                    webClients[webClients.Count - 1].DownloadStringCompleted += DownloadStringCompleted;
+                    webClients[webClients.Count - 1].DownloadStringAsync(new Uri(url));
                 } catch (Exception ex) {
                     Logger.Log(ex, Severity.Error);
                 }
@@ -117,21 +117,21 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
         public void ParseResult(String ipGeoResultDsv) {
             // Starts as an empty array so the final catch has something to log even if Split never
             // runs.
-            var lowbits = new String[] { };
+            var fields = new String[] { };
             var separator = new String[] { "|" };
             try {
                 string s = ipGeoResultDsv;
                 // Fields are pipe-separated: 0 is the address, 3 region, 4 state, 5 city, 6
                 // latitude, 7 longitude; 1 and 2 are not read. StringSplitOptions.None keeps empty
                 // fields, so positions stay fixed.
-                lowbits = s.Split(separator, StringSplitOptions.None);
+                fields = s.Split(separator, StringSplitOptions.None);
 
                 bool validIp = false;
                 try {
                     // Only the first field is validated, and the parsed value is used just for
                     // logging; all later fields are taken as text.
-                    IPAddress address = IPAddress.Parse(lowbits[0]);
-                    Logger.Log(lowbits[0] + "|" + address.ToString(), Severity.Info);
+                    IPAddress address = IPAddress.Parse(fields[0]);
+                    Logger.Log(fields[0] + "|" + address.ToString(), Severity.Info);
                     validIp = true;
                 } catch (ArgumentNullException e) {
                     Logger.Log("ArgumentNullException|" + e.Message, Severity.Error);
@@ -153,12 +153,12 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
 
                 // Fields past the end of a short response become empty strings; a two-field
                 // response, for example, yields only the address.
-                string IP = HttpUtility.HtmlDecode(lowbits[0]).Trim();
-                string Region = HttpUtility.HtmlDecode(lowbits.Length > 3 ? lowbits[3] : "").Trim();
-                string State = HttpUtility.HtmlDecode(lowbits.Length > 4 ? lowbits[4] : "").Trim();
-                string City = HttpUtility.HtmlDecode(lowbits.Length > 5 ? lowbits[5] : "").Trim();
-                string Lat = HttpUtility.HtmlDecode(lowbits.Length > 6 ? lowbits[6] : "").Trim();
-                string Lon = HttpUtility.HtmlDecode(lowbits.Length > 7 ? lowbits[7] : "").Trim();
+                string IP = HttpUtility.HtmlDecode(fields[0]).Trim();
+                string Region = HttpUtility.HtmlDecode(fields.Length > 3 ? fields[3] : "").Trim();
+                string State = HttpUtility.HtmlDecode(fields.Length > 4 ? fields[4] : "").Trim();
+                string City = HttpUtility.HtmlDecode(fields.Length > 5 ? fields[5] : "").Trim();
+                string Lat = HttpUtility.HtmlDecode(fields.Length > 6 ? fields[6] : "").Trim();
+                string Lon = HttpUtility.HtmlDecode(fields.Length > 7 ? fields[7] : "").Trim();
 
                 string snippetLocation;
                 // Picks the most specific pair available: region with state, else region with
@@ -190,7 +190,7 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
                 }
 
                 string snippet = IP + (String.IsNullOrWhiteSpace(snippetLocation) ? "" : " / ") + snippetLocation;
-                string snippet2 = IP + (String.IsNullOrWhiteSpace(snippetLocation) ? "" : "\r\n") + snippetLocation;
+                string toastSnippet = IP + (String.IsNullOrWhiteSpace(snippetLocation) ? "" : "\r\n") + snippetLocation;
 
                 ViewModelLocator.Global.ipInfo.geoLocationInfoSnippet = snippet;
                 ViewModelLocator.Global.ipInfo.ipGeoLocation = new Coordinate(Lat,Lon,"");
@@ -205,13 +205,13 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
                 };
 
 
-                NotifyMessageCommand.DispatchAsync(new ToastViewModel(Severity.Info, Resources.what_you_look_like_online, snippet2, 10000));
+                NotifyMessageCommand.DispatchAsync(new ToastViewModel(Severity.Info, Resources.what_you_look_like_online, toastSnippet, 10000));
                 // complete turns true only for a non-zero coordinate; after that,
                 // DownloadStringCompleted ignores any response still arriving.
                 complete = !ViewModelLocator.Global.ipInfo.ipGeoLocation.IsZero();
             } catch (Exception ex) {
                 Logger.Log(ex, Severity.Error);
-                Logger.Log(ex.Message + "|" + (lowbits == null ? "null" : String.Join("|", lowbits)), Severity.Error);
+                Logger.Log(ex.Message + "|" + (fields == null ? "null" : String.Join("|", fields)), Severity.Error);
             }
         }
 
