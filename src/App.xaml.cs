@@ -69,18 +69,18 @@ namespace MelreFen
                     ViewModelLocator.Global.m = new View.Windows.Main();
                     ViewModelLocator.Global.tbi = (Hardcodet.Wpf.TaskbarNotification.TaskbarIcon)Application.Current.Resources["tbi"];
                     ViewModelLocator.Global.taskBar.SetTaskBarContextMenuTranslations();
-                    System.Windows.SplashScreen sc = new System.Windows.SplashScreen("SplashScreen1.png");
+                    System.Windows.SplashScreen splash = new System.Windows.SplashScreen("SplashScreen1.png");
                     // With autoClose set to true, the splash fades on its own once the application
                     // has loaded; the failure path below closes it immediately instead.
-                    sc.Show(true);
+                    splash.Show(true);
                     DenManager dm = DenManager.Instance;
-                    ClientService.ClientServiceSoapClient priorityClient = ViewModelLocator.Global.webService.GetClientServiceSoapClient();
+                    ClientService.ClientServiceSoapClient probeClient = ViewModelLocator.Global.webService.GetClientServiceSoapClient();
                     try
                     {
                         // The result is not used; the call only tests whether the SOAP endpoint
                         // answers. Only EndpointNotFoundException triggers the fallback; any other
                         // exception ends startup through the outer catch.
-                        priorityClient.GetAppVersions();
+                        probeClient.GetAppVersions();
                     }
                     catch (EndpointNotFoundException)
                     {
@@ -101,8 +101,8 @@ namespace MelreFen
                     RestClient rc = dm.GetRestClient;
                     // Config.initial_timeout bounds how long this probe can block startup.
                     rc.Timeout = Config.initial_timeout;
-                    RestRequest s = new RestRequest("info/ipgeo?d=p", Method.GET);
-                    var response = rc.Execute(s);
+                    RestRequest ipGeoRequest = new RestRequest("info/ipgeo?d=p", Method.GET);
+                    var response = rc.Execute(ipGeoRequest);
                     // Any status other than Completed, such as a timeout or network error, counts
                     // as a failure and is logged as a failed rest attempt. If the tunnel is
                     // already connected, no retry is made.
@@ -115,7 +115,7 @@ namespace MelreFen
                             ViewModelLocator.Global.webService.Reset();
                             rc = dm.GetRestClient;
                             // The same request is retried once over the tunnel's REST client.
-                            response = rc.Execute(s);
+                            response = rc.Execute(ipGeoRequest);
                             if (response.ResponseStatus == ResponseStatus.Completed)
                             {
                                 MelreFen.Commands.Networking.IPUtils.IPGeolocation.ViaRestSharp.GetIpGeoSync(null);
@@ -151,8 +151,8 @@ namespace MelreFen
                                     };
                                     new System.Threading.Thread(statsThreadStart).Start();
                                 }
-                                catch (System.Exception stateX){
-                                    Commands.Messaging.Logger.Log(stateX, Enums.Severity.Error);
+                                catch (System.Exception statsX){
+                                    Commands.Messaging.Logger.Log(statsX, Enums.Severity.Error);
                                 }
                             }
                             else
@@ -162,7 +162,7 @@ namespace MelreFen
                                 // error and shuts down.
                                 dm.Disconnect();
                                 ViewModelLocator.Global.webService.Reset();
-                                sc.Close(TimeSpan.Zero);
+                                splash.Close(TimeSpan.Zero);
                                 Logger.Log("Unable to connect.  Status:" + response.ResponseStatus.ToString() + ", ErrMessage: " + response.ErrorMessage, Severity.Error);
                                 ViewModelLocator.Global.CancelStartup = true;
                             }

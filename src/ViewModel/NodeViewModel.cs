@@ -214,13 +214,13 @@ namespace MelreFen.ViewModel
         private ObservableCollection<string> getConnectOptions()
         {
             string[] tempOptions = Properties.Resources.ConnectOptionsStringArray.Split(ViewModelLocator.Global.pipeArraySeparator);
-            ObservableCollection<string> connectOption = new ObservableCollection<string>(tempOptions);
+            ObservableCollection<string> connectOptions = new ObservableCollection<string>(tempOptions);
 
-            for (int i = 0; i < connectOption.Count; i++)
+            for (int i = 0; i < connectOptions.Count; i++)
             {
-                connectOption[i] = connectOption[i].Trim();
+                connectOptions[i] = connectOptions[i].Trim();
             }
-            return connectOption;
+            return connectOptions;
         }
 
         public bool nodeListPopulated

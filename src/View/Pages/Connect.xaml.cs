@@ -55,21 +55,21 @@ namespace MelreFen.View.Pages
 
         #region Methods
         void RefreshIP() {
-            DenManager d = DenManager.Instance;
+            DenManager dm = DenManager.Instance;
             try {
-                RestClient r = d.GetRestClient;
-                r.Timeout = 5000;
-                RestRequest c = new("info/ipgeo?d=p", Method.GET);
-                IRestResponse res = r.Execute(c);
+                RestClient rc = dm.GetRestClient;
+                rc.Timeout = 5000;
+                RestRequest ipGeoRequest = new("info/ipgeo?d=p", Method.GET);
+                IRestResponse res = rc.Execute(ipGeoRequest);
                 if (res.ResponseStatus == ResponseStatus.Completed) {
                     if (res.Content.Length > 0)
                         IPGeolocation.ViaRestSharp.ParseIP(res.Content);
-                } else if (!d.InDenMode) {
-                    d.Connect();  // switch to Den Mode
+                } else if (!dm.InDenMode) {
+                    dm.Connect();  // switch to Den Mode
                     ViewModelLocator.Global.webService.Reset();
-                    r = d.GetRestClient;
-                    r.Timeout = 5000;
-                    res = r.Execute(c);
+                    rc = dm.GetRestClient;
+                    rc.Timeout = 5000;
+                    res = rc.Execute(ipGeoRequest);
                     if (res.Content.Length > 0)
                         IPGeolocation.ViaRestSharp.ParseIP(res.Content);
                 }

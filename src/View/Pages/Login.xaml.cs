@@ -78,10 +78,7 @@ namespace MelreFen.View.Pages
         {
             // PasswordBox.Password is not a dependency property and cannot be bound, so the text
             // is copied on every change through the Login property of a newly created locator.
-            ViewModelLocator vml = new ViewModelLocator();
-            {
-                vml.Login.password = txtPassword.Password;
-            }
+            new ViewModelLocator().Login.password = txtPassword.Password;
         }
 
         // supress mouse click to prevent dragging the window

@@ -106,32 +106,32 @@ namespace MelreFen.View.UserControls
         {
             if (pb != null)
             {
-                Codeplex.Dashboarding.ColorPoint inProgressCP = new Codeplex.Dashboarding.ColorPoint();
                 Codeplex.Dashboarding.ColorPoint outOfProgressCP = new Codeplex.Dashboarding.ColorPoint();
+                Codeplex.Dashboarding.ColorPoint inProgressCP = new Codeplex.Dashboarding.ColorPoint();
                 if (ViewModelLocator.Global.usage.remainingPercentMonthlyData < 15m)
                 {
-                    inProgressCP.HiColor = System.Windows.Media.Brushes.DarkRed.Color;
-                    inProgressCP.LowColor = System.Windows.Media.Brushes.Red.Color;
-                    outOfProgressCP.HiColor = System.Windows.Media.Brushes.LightGray.Color;
-                    outOfProgressCP.LowColor = System.Windows.Media.Brushes.Black.Color;
+                    outOfProgressCP.HiColor = System.Windows.Media.Brushes.DarkRed.Color;
+                    outOfProgressCP.LowColor = System.Windows.Media.Brushes.Red.Color;
+                    inProgressCP.HiColor = System.Windows.Media.Brushes.LightGray.Color;
+                    inProgressCP.LowColor = System.Windows.Media.Brushes.Black.Color;
                 }
                 else if (ViewModelLocator.Global.usage.remainingPercentMonthlyData >= 15m &&
                     ViewModelLocator.Global.usage.remainingPercentMonthlyData < 35m)
                 {
-                    inProgressCP.HiColor = System.Windows.Media.Brushes.LightGray.Color;
-                    inProgressCP.LowColor = System.Windows.Media.Brushes.Gray.Color;
-                    outOfProgressCP.HiColor = System.Windows.Media.Brushes.Orange.Color;
-                    outOfProgressCP.LowColor = System.Windows.Media.Brushes.DarkRed.Color;
+                    outOfProgressCP.HiColor = System.Windows.Media.Brushes.LightGray.Color;
+                    outOfProgressCP.LowColor = System.Windows.Media.Brushes.Gray.Color;
+                    inProgressCP.HiColor = System.Windows.Media.Brushes.Orange.Color;
+                    inProgressCP.LowColor = System.Windows.Media.Brushes.DarkRed.Color;
                 }
                 else
                 {
-                    inProgressCP.HiColor = System.Windows.Media.Brushes.Gray.Color;
-                    inProgressCP.LowColor = System.Windows.Media.Brushes.Gray.Color;
-                    outOfProgressCP.HiColor = System.Windows.Media.Brushes.LightGray.Color;
-                    outOfProgressCP.LowColor = System.Windows.Media.Brushes.Black.Color;
+                    outOfProgressCP.HiColor = System.Windows.Media.Brushes.Gray.Color;
+                    outOfProgressCP.LowColor = System.Windows.Media.Brushes.Gray.Color;
+                    inProgressCP.HiColor = System.Windows.Media.Brushes.LightGray.Color;
+                    inProgressCP.LowColor = System.Windows.Media.Brushes.Black.Color;
                 }
-                pb.OutOfProgressColor = inProgressCP;
-                pb.InProgressColor = outOfProgressCP;
+                pb.OutOfProgressColor = outOfProgressCP;
+                pb.InProgressColor = inProgressCP;
             }
         }
 

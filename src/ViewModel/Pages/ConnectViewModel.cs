@@ -77,10 +77,10 @@ namespace MelreFen.ViewModel.Pages {
             //send userInfo in encrypted packet
             ClientServiceSoapClient smc = ViewModelLocator.Global.webService.GetClientServiceSoapClient();
 
-            var LocalIP = dMgr.DenIP; //we already have this info locally
+            var denIp = dMgr.DenIP; //we already have this info locally
             try
             {
-                ackAllDens = smc.GetDenNodes(ViewModelLocator.Global.account.webserviceToken, LocalIP, out ack);
+                ackAllDens = smc.GetDenNodes(ViewModelLocator.Global.account.webserviceToken, denIp, out ack);
             }
             catch (System.Exception ex)
             {
@@ -92,7 +92,7 @@ namespace MelreFen.ViewModel.Pages {
             {
                 //change OpenVPN Client UDP Port Number with "Den Port"
                 var val = selectedNode.client_config_param; //get the space delimited OpenVPN client params string
-                ViewModelLocator.Global.node.selectedNode.client_config_param = val.Substring(0, val.LastIndexOf(":") + 1) + LocalIP; //set client params string to be the ip address of the den the connection is using
+                ViewModelLocator.Global.node.selectedNode.client_config_param = val.Substring(0, val.LastIndexOf(":") + 1) + denIp; //set client params string to be the ip address of the den the connection is using
                 // we can do this now because we already have the node that was selected when we got the "den_port" from the call to the web service for the "selected node name"
 
                 ViewModelLocator.Global.node.selectedNode.port = ackAllDens.Where(o => o.node == selectedNode.node).FirstOrDefault().den_port; //Set our port here now that config.ovpn is loaded.

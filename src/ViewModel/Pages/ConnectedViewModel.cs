@@ -53,8 +53,7 @@ namespace MelreFen.ViewModel.Pages {
         }
 
         public bool DisconnectCanExecute() {
-            bool result = true;
-            return result;
+            return true;
         }
 
         public void DisconnectExecuted() {

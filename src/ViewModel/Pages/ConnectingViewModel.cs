@@ -70,8 +70,7 @@ namespace MelreFen.ViewModel.Pages {
         }
 
         public bool CancelCanExecute() {
-            bool result = true;
-            return result;
+            return true;
         }
 
         //Used for auto-cancel when connection is taking more than the specified amt. of time

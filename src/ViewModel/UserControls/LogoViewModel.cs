@@ -43,8 +43,7 @@ namespace MelreFen.ViewModel.UserControls {
         }
 
         public bool GotoSiteCanExecute() {
-            bool result = true;
-            return result;
+            return true;
         }
 
         public void GotoSiteExecuted() {

@@ -120,11 +120,10 @@ namespace MelreFen.Commands.Networking.IPUtils.IPGeolocation {
             var fields = new String[] { };
             var separator = new String[] { "|" };
             try {
-                string s = ipGeoResultDsv;
                 // Fields are pipe-separated: 0 is the address, 3 region, 4 state, 5 city, 6
                 // latitude, 7 longitude; 1 and 2 are not read. StringSplitOptions.None keeps empty
                 // fields, so positions stay fixed.
-                fields = s.Split(separator, StringSplitOptions.None);
+                fields = ipGeoResultDsv.Split(separator, StringSplitOptions.None);
 
                 bool validIp = false;
                 try {
